@@ -32,7 +32,7 @@ namespace SlimDX
 
         public void Normalize()
         {
-            float length = (float)Math.Sqrt(X * X + Y * Y + Z * Z);
+            float length = (float)Math.Sqrt(Dot(this, this));
             if (length > 0)
             {
                 X /= length;
