@@ -154,7 +154,7 @@ namespace Lornevia.FormsAndControls.SlimSceneGraph.Camera
             v2.Normalize();
 
             Vector3 axis = -Vector3.Cross(v1, v2);
-            float angle = (float)Math.Acos(Vector3.Dot(v1, v2));
+            float angle = (float)Math.Acos(Helpers.Clamp(Vector3.Dot(v1, v2), -1, 1));
 
             return Quaternion.RotationAxis(axis, -angle);
         }
